@@ -1,0 +1,73 @@
+using UnityEngine;
+using UnityEngine.Networking;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+
+public class FlaskA : NetworkBehaviour, FlaskInterface
+{
+    private bool iterative;
+    public float damageAcumulate;
+    private int percentageHealing = 50;
+    private int percentageStealHeal = 10;
+    public float TimeDurationActive
+    {
+        get
+        {
+            return 3;
+        }
+    }
+
+    // Use this for initialization
+    void Start()
+    {
+       
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+    }
+
+    public void active(bool active)
+    {
+        iterative = active;
+    }
+
+    public void activeIterative()
+    {
+        if (isLocalPlayer && iterative)
+        {
+           
+           
+            float delayTime = 100 * percentageHealing / (100 * TimeDurationActive * 60);
+
+            CmdactiveIterative(gameObject, delayTime);
+            Debug.Log("ActiveA");
+        }
+    }
+    public void pasive()
+    {
+        if (isLocalPlayer && damageAcumulate != GetComponent<ShootFlask>().DamageAcumulate)
+        {
+            float damageAcumulate2 = GetComponent<ShootFlask>().DamageAcumulate - damageAcumulate;
+            float quantityLifeStealHeal = damageAcumulate2 * percentageStealHeal / 100;
+            Cmdpasive(gameObject, quantityLifeStealHeal);
+            damageAcumulate = GetComponent<ShootFlask>().DamageAcumulate;
+        }
+    }
+    [Command]
+    void CmdactiveIterative ( GameObject _player, float _quantityHealing)
+    {
+        float quantityHealing = 100 * percentageHealing / (100 * TimeDurationActive * 60);
+        gameObject.GetComponent<Health>().HealLife(quantityHealing);
+    }
+    [Command]
+    void Cmdpasive(GameObject _player, float _quantityHealing)
+    {
+        gameObject.GetComponent<Health>().HealLife(_quantityHealing);
+    }
+    public void changeFlask()
+    {
+
+    }
+}
