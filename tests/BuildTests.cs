@@ -1,0 +1,146 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+using static Scene;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+public class BuildTests
+{
+    public BuildTests()
+    {
+        Build();
+        Frames(1);
+    }
+
+    static void Fire(string button)
+    {
+        Engine.Press(button);
+        player.GetComponent<ShootFlask>().shootFire(false);
+        Frames(1);
+    }
+
+    static GameObject ThrowFlaskQ()
+    {
+        GameObject thrown = Object.Instantiate(flaskQ, player.transform.position, Quaternion.identity);
+        Flask_Q flask = thrown.GetComponent<Flask_Q>();
+        flask.player = player;
+        flask.EnemyLayer = 9;
+        flask.FriendlyLayer = 8;
+        return thrown;
+    }
+
+    [Fact]
+    public void FlaskGunThrowsFromBothSpawnPointsAndCyclesTheWeapons()
+    {
+        ShootFlask shoot = player.GetComponent<ShootFlask>();
+        Fire("Fire1");
+        Flask flask = Found("Flask(Clone)").Single().GetComponent<Flask>();
+        Assert.Equal(shoot.SpawnBullet.position, flask.transform.position);
+        Vector3 velocity = flask.GetComponent<Rigidbody>().velocity;
+        Assert.Equal(0, velocity.x, 3);
+        Assert.Equal(10, velocity.y, 3);
+        Assert.Equal(17.32, velocity.z, 2);
+        Assert.Equal(20, flask.Damage);
+        Assert.Equal(1, shoot.counterBullet);
+        Assert.Equal("5 / 6", shoot.AmmoText.text);
+        Assert.Equal(2, shoot.ConfigurationActive);
+        Fire("Fire1");
+        Assert.Single(Found("Flask(Clone)"));
+        Frames(30);
+        Fire("Fire1");
+        Assert.Equal(shoot.SpawnBulletSecondary.position, Found("Flask(Clone)").Last().transform.position);
+        Assert.Equal(3, shoot.ConfigurationActive);
+        Frames(30);
+        Fire("Fire1");
+        Assert.Equal(1, shoot.ConfigurationActive);
+        Assert.Equal(3, Found("Flask(Clone)").Count);
+    }
+
+    [Fact]
+    public void ReloadRefillsWhenRechargeableAndAnEmptyMagazineRefusesTheShot()
+    {
+        ShootFlask shoot = player.GetComponent<ShootFlask>();
+        shoot.rechargeable = false;
+        shoot.counterBullet = 4;
+        Fire("R");
+        Assert.Equal(4, shoot.counterBullet);
+        shoot.rechargeable = true;
+        Fire("R");
+        Assert.Equal(0, shoot.counterBullet);
+        Assert.Equal("6 / 6", shoot.AmmoText.text);
+        shoot.counterBullet = shoot.numberBullets;
+        Fire("Fire1");
+        Assert.Empty(Found("Flask(Clone)"));
+        Assert.Equal(0, shoot.counterBullet);
+    }
+
+    [Fact]
+    public void FlaskHurtsAnEnemyNotAnAlly()
+    {
+        Fire("Fire1");
+        GameObject thrown = Found("Flask(Clone)").Single();
+        thrown.GetComponent<Flask>().DamagePercentage = 50;
+        Hit(thrown, ally);
+        Assert.Equal(40, ally.GetComponent<Health>().life);
+        Hit(thrown, enemy);
+        Assert.Equal(70, enemy.GetComponent<Health>().life);
+        Assert.Equal(30, player.GetComponent<ShootFlask>().DamageAcumulate);
+        Assert.Empty(Found("Flask(Clone)"));
+    }
+
+    [Theory]
+    [InlineData(1, 90, 5, 0)]
+    [InlineData(2, 40, 7.5, 0)]
+    [InlineData(3, 40, 5, 10)]
+    public void SupportFlaskGivesAnAllyItsEffectForThreeSeconds(int flaskToPass, float life, float speed, float damagePercentage)
+    {
+        GameObject thrown = ThrowFlaskQ();
+        thrown.GetComponent<Flask_Q>().FlaskToPass = flaskToPass;
+        Hit(thrown, player);
+        Hit(thrown, enemy);
+        Assert.Single(Found("Flask_Q(Clone)"));
+        Assert.Empty(Found("Particle(Clone)"));
+        Hit(thrown, ally);
+        Assert.Empty(Found("Flask_Q(Clone)"));
+        Frames(20);
+        Assert.Equal(speed, ally.GetComponent<PlayerMove>().speed);
+        Assert.Equal(damagePercentage, ally.GetComponent<ShootFlask>().damagePercentage);
+        Assert.Single(Found("Particle(Clone)"));
+        Frames(15);
+        Assert.Empty(Found("Particle(Clone)"));
+        Frames(180);
+        Assert.Equal(life, ally.GetComponent<Health>().life, 1f);
+        Assert.Equal(5, ally.GetComponent<PlayerMove>().speed);
+        Assert.Equal(0, ally.GetComponent<ShootFlask>().damagePercentage);
+        Assert.True(ally.GetComponent<FlaskA_Q>() == null && ally.GetComponent<FlaskB_Q>() == null && ally.GetComponent<FlaskC_Q>() == null);
+    }
+
+    [Fact]
+    public void SupportFlaskHittingAWallLeavesItsParticleForASecond()
+    {
+        GameObject thrown = ThrowFlaskQ();
+        Hit(thrown, wall);
+        Assert.Empty(Found("Flask_Q(Clone)"));
+        Frames(45);
+        Assert.Single(Found("Particle(Clone)"));
+        Frames(30);
+        Assert.Empty(Found("Particle(Clone)"));
+    }
+
+    [Fact]
+    public void SpinnerTurnsByItsRotationEachSecond()
+    {
+        Frames(59);
+        Assert.Equal(1, spinner.transform.forward.x, 3);
+        Assert.Equal(0, spinner.transform.forward.z, 3);
+    }
+
+    [Fact]
+    public void XRayReplacementGivesItsCameraTheXRayShader()
+    {
+        Camera camera = player.GetComponent<ShootFlask>().objectWeapons.Cam;
+        Assert.Equal("XRay", camera.replacementShader.name);
+        Assert.Equal("XRay", camera.replacementTag);
+    }
+}
