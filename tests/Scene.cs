@@ -1,11 +1,12 @@
 using System.Collections.Generic;
 using UnityEngine;
+using UnityEngine.Networking;
 using UnityEngine.UI;
 
 // The scene and prefabs that Unity would load, and the engine's frames at 60 a second.
 public static class Scene
 {
-    public static GameObject player, ally, enemy, wall, spinner, flaskQ;
+    public static GameObject player, ally, enemy, wall, spinner;
 
     public static void Build()
     {
@@ -17,13 +18,17 @@ public static class Scene
         GameObject particle = new GameObject("Particle");
         particle.AddComponent<Destroy>();
         Engine.Prefab(particle);
-        flaskQ = new GameObject("Flask_Q");
+        GameObject flaskQ = new GameObject("Flask_Q");
         flaskQ.AddComponent<Rigidbody>();
         flaskQ.AddComponent<Flask_Q>().Particle = particle;
         Engine.Prefab(flaskQ);
         player = Hero("Player", flask);
         player.GetComponent<Health>().life = 30;
         player.GetComponent<ShootFlask>().objectWeapons.Cam.gameObject.AddComponent<XRayReplacement>().XRayShader = new Shader { name = "XRay" };
+        ClassFlask classFlask = player.AddComponent<ClassFlask>();
+        classFlask.FlaskQ = flaskQ;
+        foreach (NetworkBehaviour behaviour in new NetworkBehaviour[] { player.AddComponent<FlaskA>(), player.AddComponent<FlaskB>(), player.AddComponent<FlaskC>(), classFlask })
+            behaviour.isLocalPlayer = true;
         ally = Hero("Ally", flask);
         ally.GetComponent<Health>().life = 40;
         enemy = new GameObject("Enemy");

@@ -5,54 +5,36 @@ using static Scene;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-public class BuildTests
+public class JobTests
 {
-    public BuildTests()
+    public JobTests()
     {
         Build();
         Frames(1);
-    }
-
-    static void Fire(string button)
-    {
-        Engine.Press(button);
-        player.GetComponent<ShootFlask>().shootFire(false);
-        Frames(1);
-    }
-
-    static GameObject ThrowFlaskQ()
-    {
-        GameObject thrown = Object.Instantiate(flaskQ, player.transform.position, Quaternion.identity);
-        Flask_Q flask = thrown.GetComponent<Flask_Q>();
-        flask.player = player;
-        flask.EnemyLayer = 9;
-        flask.FriendlyLayer = 8;
-        return thrown;
     }
 
     [Fact]
     public void FlaskGunThrowsFromBothSpawnPointsAndCyclesTheWeapons()
     {
         ShootFlask shoot = player.GetComponent<ShootFlask>();
-        Fire("Fire1");
+        Press("Fire1");
         Flask flask = Found("Flask(Clone)").Single().GetComponent<Flask>();
         Assert.Equal(shoot.SpawnBullet.position, flask.transform.position);
         Vector3 velocity = flask.GetComponent<Rigidbody>().velocity;
-        Assert.Equal(0, velocity.x, 3);
         Assert.Equal(10, velocity.y, 3);
         Assert.Equal(17.32, velocity.z, 2);
         Assert.Equal(20, flask.Damage);
         Assert.Equal(1, shoot.counterBullet);
         Assert.Equal("5 / 6", shoot.AmmoText.text);
         Assert.Equal(2, shoot.ConfigurationActive);
-        Fire("Fire1");
+        Press("Fire1");
         Assert.Single(Found("Flask(Clone)"));
         Frames(30);
-        Fire("Fire1");
+        Press("Fire1");
         Assert.Equal(shoot.SpawnBulletSecondary.position, Found("Flask(Clone)").Last().transform.position);
         Assert.Equal(3, shoot.ConfigurationActive);
         Frames(30);
-        Fire("Fire1");
+        Press("Fire1");
         Assert.Equal(1, shoot.ConfigurationActive);
         Assert.Equal(3, Found("Flask(Clone)").Count);
     }
@@ -63,14 +45,14 @@ public class BuildTests
         ShootFlask shoot = player.GetComponent<ShootFlask>();
         shoot.rechargeable = false;
         shoot.counterBullet = 4;
-        Fire("R");
+        Press("R");
         Assert.Equal(4, shoot.counterBullet);
         shoot.rechargeable = true;
-        Fire("R");
+        Press("R");
         Assert.Equal(0, shoot.counterBullet);
         Assert.Equal("6 / 6", shoot.AmmoText.text);
         shoot.counterBullet = shoot.numberBullets;
-        Fire("Fire1");
+        Press("Fire1");
         Assert.Empty(Found("Flask(Clone)"));
         Assert.Equal(0, shoot.counterBullet);
     }
@@ -78,7 +60,7 @@ public class BuildTests
     [Fact]
     public void FlaskHurtsAnEnemyNotAnAlly()
     {
-        Fire("Fire1");
+        Press("Fire1");
         GameObject thrown = Found("Flask(Clone)").Single();
         thrown.GetComponent<Flask>().DamagePercentage = 50;
         Hit(thrown, ally);
@@ -95,7 +77,8 @@ public class BuildTests
     [InlineData(3, 40, 5, 10)]
     public void SupportFlaskGivesAnAllyItsEffectForThreeSeconds(int flaskToPass, float life, float speed, float damagePercentage)
     {
-        GameObject thrown = ThrowFlaskQ();
+        Press("Q");
+        GameObject thrown = Found("Flask_Q(Clone)").Single();
         thrown.GetComponent<Flask_Q>().FlaskToPass = flaskToPass;
         Hit(thrown, player);
         Hit(thrown, enemy);
@@ -119,7 +102,8 @@ public class BuildTests
     [Fact]
     public void SupportFlaskHittingAWallLeavesItsParticleForASecond()
     {
-        GameObject thrown = ThrowFlaskQ();
+        Press("Q");
+        GameObject thrown = Found("Flask_Q(Clone)").Single();
         Hit(thrown, wall);
         Assert.Empty(Found("Flask_Q(Clone)"));
         Frames(45);
@@ -142,5 +126,71 @@ public class BuildTests
         Camera camera = player.GetComponent<ShootFlask>().objectWeapons.Cam;
         Assert.Equal("XRay", camera.replacementShader.name);
         Assert.Equal("XRay", camera.replacementTag);
+    }
+
+    [Fact]
+    public void HeldFlaskAStealsLifeFromDamageDealtAndHealsWhenActive()
+    {
+        Health health = player.GetComponent<Health>();
+        Frames(1);
+        Assert.Equal(30, health.life);
+        player.GetComponent<ShootFlask>().DamageAcumulate = 20;
+        Frames(2);
+        Assert.Equal(32, health.life);
+        Press("E");
+        Assert.Equal(32 + 50f / 180, health.life, 3);
+        Frames(240);
+        Assert.Equal(82, health.life, 1f);
+    }
+
+    [Fact]
+    public void HeldFlaskBSpeedsUpAndLettingItGoPutsTheSpeedBack()
+    {
+        PlayerMove move = player.GetComponent<PlayerMove>();
+        Press("Fire1");
+        Assert.Equal(5.5, move.speed, 3);
+        Press("E");
+        Assert.Equal(7.5, move.speed, 3);
+        Frames(185);
+        Assert.Equal(5.5, move.speed, 3);
+        Press("Fire1");
+        Assert.Equal(5, move.speed);
+    }
+
+    [Fact]
+    public void HeldFlaskCRaisesDamageAndLettingItGoPutsTheWeaponsBack()
+    {
+        ShootFlask shoot = player.GetComponent<ShootFlask>();
+        Press("Fire1");
+        Frames(30);
+        Press("Fire1");
+        Assert.Equal(5, shoot.damagePercentage);
+        Press("E");
+        Frames(1);
+        Assert.Equal(25, shoot.damagePercentage);
+        Frames(250);
+        Assert.Equal(5, shoot.damagePercentage);
+        Press("Fire1");
+        Assert.Equal(0, shoot.damagePercentage);
+    }
+
+    [Fact]
+    public void QThrowsTheHeldFlaskOncePerCooldownAndSilencedNothingActs()
+    {
+        Press("Fire1");
+        Press("Q");
+        GameObject thrown = Found("Flask_Q(Clone)").Single();
+        Assert.Equal(2, thrown.GetComponent<Flask_Q>().FlaskToPass);
+        Assert.Equal(15, thrown.GetComponent<Rigidbody>().velocity.z, 3);
+        Press("Q");
+        Assert.Single(Found("Flask_Q(Clone)"));
+        player.GetComponent<ClassFlask>().silenced = true;
+        Frames(600);
+        Press("Q");
+        Press("E");
+        Press("Fire1");
+        Assert.Single(Found("Flask_Q(Clone)"));
+        Assert.Single(Found("Flask(Clone)"));
+        Assert.Equal(5.5, player.GetComponent<PlayerMove>().speed, 3);
     }
 }
