@@ -39,7 +39,7 @@ public class FlaskA : NetworkBehaviour, FlaskInterface
         {
            
            
-            float delayTime = 100 * percentageHealing / (100 * TimeDurationActive * 60);
+            float delayTime = 100 * percentageHealing * Time.deltaTime / (100 * TimeDurationActive);
 
             CmdactiveIterative(gameObject, delayTime);
             Debug.Log("ActiveA");
@@ -58,8 +58,7 @@ public class FlaskA : NetworkBehaviour, FlaskInterface
     [Command]
     void CmdactiveIterative ( GameObject _player, float _quantityHealing)
     {
-        float quantityHealing = 100 * percentageHealing / (100 * TimeDurationActive * 60);
-        gameObject.GetComponent<Health>().HealLife(quantityHealing);
+        gameObject.GetComponent<Health>().HealLife(_quantityHealing);
     }
     [Command]
     void Cmdpasive(GameObject _player, float _quantityHealing)

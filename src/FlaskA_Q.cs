@@ -20,7 +20,7 @@ public class FlaskA_Q : MonoBehaviour
     }
     void Effect()
     {
-        float delayTime = 100 * percentageHealing / (100* timeDuration * 60);
+        float delayTime = 100 * percentageHealing * Time.deltaTime / (100* timeDuration);
         GetComponent<Health>().HealLife(delayTime);
     }
     void EndEffect()

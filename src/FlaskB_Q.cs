@@ -11,7 +11,8 @@ public class FlaskB_Q : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-        defaultSpeed = gameObject.GetComponent<PlayerMove>().speed ;
+        FlaskB_Q first = GetComponent<FlaskB_Q>();
+        defaultSpeed = first != this ? first.defaultSpeed : gameObject.GetComponent<PlayerMove>().speed ;
         StartCoroutine(TimeDurationEffect(timeDuration));
     }
 

@@ -100,6 +100,30 @@ public class JobTests
     }
 
     [Fact]
+    public void HealingFlasksHealTheSameAtThirtyFramesASecond()
+    {
+        Press("E");
+        Press("Q");
+        Hit(Found("Flask_Q(Clone)").Single(), ally);
+        for (int i = 0; i < 120; i++)
+            Engine.Step(1 / 30f);
+        Assert.Equal(80, player.GetComponent<Health>().life, 1.5f);
+        Assert.Equal(90, ally.GetComponent<Health>().life, 1.5f);
+    }
+
+    [Fact]
+    public void TwoSpeedFlasksOnOneAllyEndWithItsOwnSpeed()
+    {
+        ally.AddComponent<FlaskB_Q>();
+        Frames(60);
+        ally.AddComponent<FlaskB_Q>();
+        Frames(60);
+        Assert.Equal(7.5, ally.GetComponent<PlayerMove>().speed, 3);
+        Frames(200);
+        Assert.Equal(5, ally.GetComponent<PlayerMove>().speed);
+    }
+
+    [Fact]
     public void SupportFlaskHittingAWallLeavesItsParticleForASecond()
     {
         Press("Q");
