@@ -38,7 +38,7 @@ public class FlaskC : NetworkBehaviour,FlaskInterface
             if (oneTime)
             {
                 ShootFlask shootFlask = gameObject.GetComponent<ShootFlask>();
-                shootFlask.NetworkdamagePercentage = shootFlask.damagePercentage+ percentageActiveDamageIncrease;
+                shootFlask.damagePercentage = shootFlask.damagePercentage+ percentageActiveDamageIncrease;
             }
             oneTime = false;
         }
@@ -51,7 +51,7 @@ public class FlaskC : NetworkBehaviour,FlaskInterface
     {
         if (isLocalPlayer)
         {
-            gameObject.GetComponent<ShootFlask>().NetworkdamagePercentage = iterative  ? percentageActiveDamageIncrease+ percentagePasiveDamageIncrease  : percentagePasiveDamageIncrease ;
+            gameObject.GetComponent<ShootFlask>().damagePercentage = iterative  ? percentageActiveDamageIncrease+ percentagePasiveDamageIncrease  : percentagePasiveDamageIncrease ;
         }
     }
 }

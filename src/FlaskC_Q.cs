@@ -11,7 +11,7 @@ public class FlaskC_Q : MonoBehaviour
     void Start()
     {
         Shoot shoot = gameObject.GetComponent<Shoot>();
-        shoot.NetworkdamagePercentage = shoot.damagePercentage + percentageActiveDamageIncrease ;
+        shoot.damagePercentage = shoot.damagePercentage + percentageActiveDamageIncrease ;
         StartCoroutine(TimeDurationEffect(timeDuration));
     }
 

@@ -22,18 +22,6 @@ public abstract class Shoot : NetworkBehaviour
     [SyncVar]
     public float damagePercentage;
 
-    public float NetworkdamagePercentage
-    {
-        get
-        {
-            return damagePercentage;
-        }
-        set
-        {
-            damagePercentage = value;
-        }
-    }
-
     void Start()
     {
         SearchAndAssignInLibraryWeapon();
@@ -66,7 +54,7 @@ public abstract class Shoot : NetworkBehaviour
                 cadency = entry.Value.Cadency;
                 speedBullet = entry.Value.SpeedBullet;
                 damageBullet = entry.Value.Damage;
-                NetworkdamagePercentage = entry.Value.DamagePercentage;
+                damagePercentage = entry.Value.DamagePercentage;
             }
         }
     }

@@ -129,7 +129,7 @@ public class ShootFlask : Shoot
     void CmdFlaskServer(string _nameBullet, float _angleincremental, byte _index, Vector3 _velocityInCameraCoordinates, float _damagePercentage)
     {
         Transform[] spawnFlaks = new Transform[2] { this.SpawnBullet, this.SpawnBulletSecondary };
-        NetworkdamagePercentage = _damagePercentage;
+        damagePercentage = _damagePercentage;
         spwanFlask = spawnFlaks[_index];
         GameObject vb = (GameObject)Resources.Load(_nameBullet);
         System.Random ran = new System.Random();
