@@ -67,11 +67,11 @@ public class ShootFlask : Shoot
        
         if (AAElegir.y >= 0)
         {
-            angle = Mathf.Acos(((objectWeapons.Cam.transform.forward.x * gameObject.transform.forward.x) + (objectWeapons.Cam.transform.forward.y * gameObject.transform.forward.y) + (objectWeapons.Cam.transform.forward.z * gameObject.transform.forward.z)) / ((objectWeapons.Cam.transform.forward.magnitude) * (gameObject.transform.forward.magnitude))) / 0.017453292f;
+            angle = Mathf.Acos(((objectWeapons.Cam.transform.forward.x * gameObject.transform.forward.x) + (objectWeapons.Cam.transform.forward.y * gameObject.transform.forward.y) + (objectWeapons.Cam.transform.forward.z * gameObject.transform.forward.z)) / ((objectWeapons.Cam.transform.forward.magnitude) * (gameObject.transform.forward.magnitude))) / Mathf.Deg2Rad;
         }
         else
         {
-            angle = -Mathf.Acos(((objectWeapons.Cam.transform.forward.x *gameObject.transform.forward.x )+(objectWeapons.Cam.transform.forward.y*gameObject.transform.forward.y)+ (objectWeapons.Cam.transform.forward.z * gameObject.transform.forward.z)) / ((objectWeapons.Cam.transform.forward.magnitude)*( gameObject.transform.forward.magnitude) ))/0.017453292f;
+            angle = -Mathf.Acos(((objectWeapons.Cam.transform.forward.x *gameObject.transform.forward.x )+(objectWeapons.Cam.transform.forward.y*gameObject.transform.forward.y)+ (objectWeapons.Cam.transform.forward.z * gameObject.transform.forward.z)) / ((objectWeapons.Cam.transform.forward.magnitude)*( gameObject.transform.forward.magnitude) ))/Mathf.Deg2Rad;
 
         }
  
