@@ -76,13 +76,13 @@ public class ClassFlask : NetworkBehaviour, BaseClass
     [Command]
     void CmdFlaskQ(int _flaskToPass, Vector3 _velocity)
     {
-        GameObject vb2 = Instantiate(FlaskQ, GetComponent<ShootFlask>().SpawnBullet.position, Quaternion.identity);
-        Flask_Q flask = vb2.GetComponent<Flask_Q>();
+        GameObject flaskQ = Instantiate(FlaskQ, GetComponent<ShootFlask>().SpawnBullet.position, Quaternion.identity);
+        Flask_Q flask = flaskQ.GetComponent<Flask_Q>();
         flask.player = gameObject;
         flask.EnemyLayer = GetComponent<Identifier>().EnemyLayer();
         flask.FriendlyLayer = GetComponent<Identifier>().FriendlyLayer();
         flask.FlaskToPass = _flaskToPass;
-        vb2.GetComponent<Rigidbody>().velocity = _velocity;
-        NetworkServer.Spawn(vb2);
+        flaskQ.GetComponent<Rigidbody>().velocity = _velocity;
+        NetworkServer.Spawn(flaskQ);
     }
 }

@@ -39,9 +39,9 @@ public class FlaskA : NetworkBehaviour, FlaskInterface
         {
            
            
-            float delayTime = 100 * percentageHealing * Time.deltaTime / (100 * TimeDurationActive);
+            float quantityHealing = 100 * percentageHealing * Time.deltaTime / (100 * TimeDurationActive);
 
-            CmdactiveIterative(gameObject, delayTime);
+            CmdactiveIterative(gameObject, quantityHealing);
             Debug.Log("ActiveA");
         }
     }
@@ -49,8 +49,8 @@ public class FlaskA : NetworkBehaviour, FlaskInterface
     {
         if (isLocalPlayer && damageAcumulate != GetComponent<ShootFlask>().DamageAcumulate)
         {
-            float damageAcumulate2 = GetComponent<ShootFlask>().DamageAcumulate - damageAcumulate;
-            float quantityLifeStealHeal = damageAcumulate2 * percentageStealHeal / 100;
+            float damageDealt = GetComponent<ShootFlask>().DamageAcumulate - damageAcumulate;
+            float quantityLifeStealHeal = damageDealt * percentageStealHeal / 100;
             Cmdpasive(gameObject, quantityLifeStealHeal);
             damageAcumulate = GetComponent<ShootFlask>().DamageAcumulate;
         }

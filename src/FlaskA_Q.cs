@@ -20,8 +20,8 @@ public class FlaskA_Q : MonoBehaviour
     }
     void Effect()
     {
-        float delayTime = 100 * percentageHealing * Time.deltaTime / (100* timeDuration);
-        GetComponent<Health>().HealLife(delayTime);
+        float quantityHealing = 100 * percentageHealing * Time.deltaTime / (100* timeDuration);
+        GetComponent<Health>().HealLife(quantityHealing);
     }
     void EndEffect()
     {

@@ -50,16 +50,16 @@ public class Flask_Q : NetworkBehaviour
                         break;
 
                 }
-                GameObject vb2 = Instantiate(Particle, gameObject.transform.position, Quaternion.identity);
-                vb2.GetComponent<Destroy>().DestroyAfterTime = 0.5f;
-                NetworkServer.Spawn(vb2);
+                GameObject particle = Instantiate(Particle, gameObject.transform.position, Quaternion.identity);
+                particle.GetComponent<Destroy>().DestroyAfterTime = 0.5f;
+                NetworkServer.Spawn(particle);
                 Destroy(gameObject);
             }
             else if (collision.gameObject.layer != EnemyLayer && collision.gameObject != player && collision.gameObject.layer != 12)
             {
-                GameObject vb2 = Instantiate(Particle, gameObject.transform.position, Quaternion.identity);
-                vb2.GetComponent<Destroy>().DestroyAfterTime = 1;
-                NetworkServer.Spawn(vb2);
+                GameObject particle = Instantiate(Particle, gameObject.transform.position, Quaternion.identity);
+                particle.GetComponent<Destroy>().DestroyAfterTime = 1;
+                NetworkServer.Spawn(particle);
                 Destroy(gameObject);
             }
         }

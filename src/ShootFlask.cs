@@ -63,9 +63,9 @@ public class ShootFlask : Shoot
     void ShooterFlask()
     {
         float angle;
-        Vector3 AAElegir = (objectWeapons.Cam.transform.forward - gameObject.transform.forward);
+        Vector3 forwardDifference = (objectWeapons.Cam.transform.forward - gameObject.transform.forward);
        
-        if (AAElegir.y >= 0)
+        if (forwardDifference.y >= 0)
         {
             angle = Mathf.Acos(((objectWeapons.Cam.transform.forward.x * gameObject.transform.forward.x) + (objectWeapons.Cam.transform.forward.y * gameObject.transform.forward.y) + (objectWeapons.Cam.transform.forward.z * gameObject.transform.forward.z)) / ((objectWeapons.Cam.transform.forward.magnitude) * (gameObject.transform.forward.magnitude))) / Mathf.Deg2Rad;
         }
@@ -101,10 +101,10 @@ public class ShootFlask : Shoot
     }
     void changeFlask()
     {
-        int countAux2 = ConfigurationActive;
+        int activeConfiguration = ConfigurationActive;
         foreach (KeyValuePair<int, PropertiesWeapon> entry in objectWeapons.arsenal.Weapons)
         {
-            if (entry.Key == countAux2)
+            if (entry.Key == activeConfiguration)
             {
                 entry.Value.IsUsing = false;
                 string nameFlask = incrementalNameFlask.ToString();
@@ -131,18 +131,18 @@ public class ShootFlask : Shoot
         Transform[] spawnFlaks = new Transform[2] { this.SpawnBullet, this.SpawnBulletSecondary };
         damagePercentage = _damagePercentage;
         spwanFlask = spawnFlaks[_index];
-        GameObject vb = (GameObject)Resources.Load(_nameBullet);
-        System.Random ran = new System.Random();
-        Quaternion ran2 = new Quaternion(ran.Next(0, 5), ran.Next(0, 5), ran.Next(0, 5), ran.Next(0, 5));
+        GameObject flaskPrefab = (GameObject)Resources.Load(_nameBullet);
+        System.Random random = new System.Random();
+        Quaternion rotation = new Quaternion(random.Next(0, 5), random.Next(0, 5), random.Next(0, 5), random.Next(0, 5));
 
-        GameObject vb2 = Instantiate(vb, spwanFlask.transform.position,ran2);
-        vb2.GetComponent<Flask>().player = gameObject;
-        vb2.GetComponent<Flask>().EnemyLayer = this.gameObject.GetComponent<Identifier>().EnemyLayer();
-        vb2.GetComponent<Flask>().FriendlyLayer = this.gameObject.GetComponent<Identifier>().FriendlyLayer();
-        vb2.GetComponent<Rigidbody>().velocity = _velocityInCameraCoordinates;
-        vb2.GetComponent<Flask>().Damage = damageBullet;
-        vb2.GetComponent<Flask>().DamagePercentage = _damagePercentage;
-        NetworkServer.Spawn(vb2);
+        GameObject flask = Instantiate(flaskPrefab, spwanFlask.transform.position,rotation);
+        flask.GetComponent<Flask>().player = gameObject;
+        flask.GetComponent<Flask>().EnemyLayer = this.gameObject.GetComponent<Identifier>().EnemyLayer();
+        flask.GetComponent<Flask>().FriendlyLayer = this.gameObject.GetComponent<Identifier>().FriendlyLayer();
+        flask.GetComponent<Rigidbody>().velocity = _velocityInCameraCoordinates;
+        flask.GetComponent<Flask>().Damage = damageBullet;
+        flask.GetComponent<Flask>().DamagePercentage = _damagePercentage;
+        NetworkServer.Spawn(flask);
 
     }
     [ClientRpc]
@@ -150,8 +150,8 @@ public class ShootFlask : Shoot
     {
         if (!isServer)
         {
-            GameObject vb2 = Instantiate(Bullet, spwanFlask.transform.position, Quaternion.identity);
-            vb2.GetComponent<Rigidbody>().velocity = objectWeapons.Cam.transform.TransformDirection(new Vector3(0, Mathf.Sin((Angle + _angleincremental) * Mathf.Deg2Rad) * speedBullet, Mathf.Cos((Angle + _angleincremental) * Mathf.Deg2Rad) * speedBullet));
+            GameObject flask = Instantiate(Bullet, spwanFlask.transform.position, Quaternion.identity);
+            flask.GetComponent<Rigidbody>().velocity = objectWeapons.Cam.transform.TransformDirection(new Vector3(0, Mathf.Sin((Angle + _angleincremental) * Mathf.Deg2Rad) * speedBullet, Mathf.Cos((Angle + _angleincremental) * Mathf.Deg2Rad) * speedBullet));
         }
     }
 
